@@ -3,13 +3,14 @@ using System.Collections.Generic;// List<T>
 using System.Linq;
 using System.Text;
 using System.IO; // File、FileStream
+using System.Text.RegularExpressions;
 
 namespace feixinBackUp 
 {
     /// <summary>
     /// The private constructor leaves only the static read and write helpers.
     /// </summary>
-    class CSVUtil
+    public class CSVUtil
     {
         private CSVUtil()
         {
@@ -33,9 +34,9 @@ namespace feixinBackUp
 
             foreach (string[] str in ls)
             {
-                // Fields are joined without quoting. A field that contains a comma is read back as
-                // several fields.
-                writer.WriteLine(string.Join(",", str));
+                // A field that holds a comma or a double quote is written inside double quotes, its own
+                // quotes doubled.
+                writer.WriteLine(string.Join(",", str.Select(f => f.Contains(",") || f.Contains("\"") ? "\"" + f.Replace("\"", "\"\"") + "\"" : f)));
             }
             writer.Flush();
             writer.Close();
@@ -52,8 +53,9 @@ namespace feixinBackUp
             while (rec != null)
             {
                 rec = reader.ReadLine();
-                // Empty lines are skipped, and each remaining line is split at every comma.
-                if (rec != null && rec.Length > 0) info.Add(rec.Split(','));
+                // Empty lines are skipped, and each remaining line is split at the commas outside double
+                // quotes; a quoted field is read back without its quotes, doubled quotes made single.
+                if (rec != null && rec.Length > 0) info.Add(Regex.Split(rec, ",(?=(?:[^\"]*\"[^\"]*\")*[^\"]*$)").Select(f => f.StartsWith("\"") ? f.Substring(1, f.Length - 2).Replace("\"\"", "\"") : f).ToArray());
             }
 
             reader.Close();

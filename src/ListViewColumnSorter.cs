@@ -26,19 +26,19 @@ namespace feixinBackUp
         public int Compare(object x, object y)
         {
             int compareResult;
-            decimal listviewX;
-            DateTime listviewDateTime;
-            // Only x's text picks the kind of comparison, so both items are assumed to hold the
-            // same kind of value in this column.
-            bool isDecimal = decimal.TryParse(((ListViewItem)x).SubItems[ColumnToSort].Text, out listviewX);
-            bool isDateTime = DateTime.TryParse(((ListViewItem)x).SubItems[ColumnToSort].Text, out listviewDateTime);
+            decimal listviewX, listviewY;
+            DateTime listviewDateTime, listviewDateTimeY;
+            // A kind of comparison is taken only when both items' texts are of that kind; otherwise
+            // the texts compare as text.
+            bool isDecimal = decimal.TryParse(((ListViewItem)x).SubItems[ColumnToSort].Text, out listviewX) && decimal.TryParse(((ListViewItem)y).SubItems[ColumnToSort].Text, out listviewY);
+            bool isDateTime = DateTime.TryParse(((ListViewItem)x).SubItems[ColumnToSort].Text, out listviewDateTime) && DateTime.TryParse(((ListViewItem)y).SubItems[ColumnToSort].Text, out listviewDateTimeY);
 
             // Numbers compare here only when ascending. In descending order they are compared
             // again below before the sign is flipped.
             if (isDecimal && OrderOfSort != SortOrder.Descending)
             {
-                decimal xValue = int.Parse(((ListViewItem)x).SubItems[ColumnToSort].Text);
-                decimal yValue = int.Parse(((ListViewItem)y).SubItems[ColumnToSort].Text);
+                decimal xValue = decimal.Parse(((ListViewItem)x).SubItems[ColumnToSort].Text);
+                decimal yValue = decimal.Parse(((ListViewItem)y).SubItems[ColumnToSort].Text);
 
                 if (yValue > xValue)
                 {
@@ -72,8 +72,8 @@ namespace feixinBackUp
             {
                 if (isDecimal)
                 {
-                    int xValue = int.Parse(((ListViewItem)x).SubItems[ColumnToSort].Text);
-                    int yValue = int.Parse(((ListViewItem)y).SubItems[ColumnToSort].Text);
+                    decimal xValue = decimal.Parse(((ListViewItem)x).SubItems[ColumnToSort].Text);
+                    decimal yValue = decimal.Parse(((ListViewItem)y).SubItems[ColumnToSort].Text);
                     if (xValue > yValue)
                     {
                         compareResult = 1;

@@ -17,9 +17,9 @@ namespace feixinBackUp
         {
             zos = new ZipOutputStream(File.Create(args[1]));//此行可能需要引入命名空间System.IO
             zos.Password = "http://bbs.sample-forum.example";
-            // The trailing backslash lets the Replace below turn full paths into relative entry
-            // names, e.g. C:\bak\a\b.txt becomes a\b.txt.
-            strBaseDir = args[0] + @"\";
+            // The trailing separator lets the Replace below turn full paths into relative entry
+            // names, e.g. C:\bak\a\b.txt becomes a\b.txt, and /bak/a/b.txt becomes a/b.txt.
+            strBaseDir = args[0] + Path.DirectorySeparatorChar;
             addZipEntry(strBaseDir);
             zos.Finish();
             zos.Close();

@@ -7,7 +7,8 @@ namespace feixinBackUp
 {
     /// <summary>
     /// Shows args[0], a CSV table, in a ListView sorted on header clicks; "Back up" writes the
-    /// table as shown into the folder args[1] and packs that folder into the zip args[2].
+    /// table as shown into the folder args[1] and packs that folder into the zip args[2] with the
+    /// password args[3].
     /// </summary>
     class Example : Form
     {
@@ -61,7 +62,7 @@ namespace feixinBackUp
             }
             Directory.CreateDirectory(args[1]);
             CSVUtil.WriteCSV(Path.Combine(args[1], Path.GetFileName(args[0])), rows);
-            new Myzip().dlZipDir(new string[] { Path.GetFullPath(args[1]), args[2] });
+            new Myzip().dlZipDir(new string[] { Path.GetFullPath(args[1]), args[2], args[3] });
         }
 
         [STAThread]

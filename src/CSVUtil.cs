@@ -30,16 +30,17 @@ namespace feixinBackUp
         public static void WriteCSV(string filePathName, bool append, List<string[]> ls)
         {
             // Text is written in the system's default ANSI code page.
-            StreamWriter writer = new StreamWriter(filePathName, append, Encoding.Default);
-
-            foreach (string[] str in ls)
+            using (StreamWriter writer = new StreamWriter(filePathName, append, Encoding.Default))
             {
-                // A field that holds a comma or a double quote is written inside double quotes, its own
-                // quotes doubled.
-                writer.WriteLine(string.Join(",", str.Select(f => f.Contains(",") || f.Contains("\"") ? "\"" + f.Replace("\"", "\"\"") + "\"" : f)));
+                foreach (string[] str in ls)
+                {
+                    // A field that holds a comma or a double quote is written inside double quotes, its own
+                    // quotes doubled.
+                    writer.WriteLine(string.Join(",", str.Select(f => f.Contains(",") || f.Contains("\"") ? "\"" + f.Replace("\"", "\"\"") + "\"" : f)));
+                }
+                writer.Flush();
+                writer.Close();
             }
-            writer.Flush();
-            writer.Close();
         }
         #endregion
 

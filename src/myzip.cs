@@ -12,17 +12,20 @@ namespace feixinBackUp
           /// <summary>
           /// args[0] is the folder to pack and args[1] the zip path. Every file under the folder,
           /// including subfolders, goes into the password-protected archive.
+          /// args[2] is the archive's password.
           /// </summary>
           public void dlZipDir(string[] args)
         {
-            zos = new ZipOutputStream(File.Create(args[1]));//此行可能需要引入命名空间System.IO
-            zos.Password = "http://bbs.sample-forum.example";
-            // The trailing separator lets the Replace below turn full paths into relative entry
-            // names, e.g. C:\bak\a\b.txt becomes a\b.txt, and /bak/a/b.txt becomes a/b.txt.
-            strBaseDir = args[0] + Path.DirectorySeparatorChar;
-            addZipEntry(strBaseDir);
-            zos.Finish();
-            zos.Close();
+            using (zos = new ZipOutputStream(File.Create(args[1])))//此行可能需要引入命名空间System.IO
+            {
+                zos.Password = args[2];
+                // The trailing separator lets the Replace below turn full paths into relative entry
+                // names, e.g. C:\bak\a\b.txt becomes a\b.txt, and /bak/a/b.txt becomes a/b.txt.
+                strBaseDir = args[0] + Path.DirectorySeparatorChar;
+                addZipEntry(strBaseDir);
+                zos.Finish();
+                zos.Close();
+            }
         }
 
         private string strBaseDir = "";
@@ -36,18 +39,19 @@ namespace feixinBackUp
                 this.addZipEntry(NextFolder.FullName);
             foreach (FileInfo NextFile in theFolder.GetFiles())
             {
-                FileStream fileStreamIn = File.OpenRead(NextFile.FullName);// 打开源文件
-                
+                using (FileStream fileStreamIn = File.OpenRead(NextFile.FullName))// 打开源文件
+                {
 
-                // Each file is read into memory whole before it is written.
-                byte[] buffer = new byte[fileStreamIn.Length];
-                fileStreamIn.Read(buffer, 0, buffer.Length);
-                string strEntryName = NextFile.FullName.Replace(strBaseDir, "");
-                ZipEntry entry = new ZipEntry(strEntryName); 
-                entry.Size = fileStreamIn.Length;               // 设置压缩Entry的Size属性 
-                zos.PutNextEntry(entry);                        // 写入压缩文件Header信息 
-                zos.Write(buffer, 0, buffer.Length);            // 写入压缩文件主体内容 
-                fileStreamIn.Close();
+                    // Each file is read into memory whole before it is written.
+                    byte[] buffer = new byte[fileStreamIn.Length];
+                    fileStreamIn.Read(buffer, 0, buffer.Length);
+                    string strEntryName = NextFile.FullName.Replace(strBaseDir, "");
+                    ZipEntry entry = new ZipEntry(strEntryName); 
+                    entry.Size = fileStreamIn.Length;               // 设置压缩Entry的Size属性 
+                    zos.PutNextEntry(entry);                        // 写入压缩文件Header信息 
+                    zos.Write(buffer, 0, buffer.Length);            // 写入压缩文件主体内容 
+                    fileStreamIn.Close();
+                }
             }
         }
 

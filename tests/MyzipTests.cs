@@ -17,11 +17,11 @@ namespace feixinBackUp
             File.WriteAllText(Path.Combine(folder, "sub", "b.txt"), "world");
             string zipPath = folder + ".zip";
 
-            new Myzip().dlZipDir(new string[] { folder, zipPath });
+            new Myzip().dlZipDir(new string[] { folder, zipPath, "pass word" });
 
             using (ZipFile zip = new ZipFile(zipPath))
             {
-                zip.Password = "http://bbs.sample-forum.example";
+                zip.Password = "pass word";
                 ZipEntry[] entries = zip.Cast<ZipEntry>().ToArray();
                 Assert.Equal(new[] { "sub/b.txt", "a.txt" }, entries.Select(entry => entry.Name));
                 Assert.Equal(new[] { "world", "hello" }, entries.Select(entry => new StreamReader(zip.GetInputStream(entry)).ReadToEnd()));

@@ -41,7 +41,6 @@ namespace feixinBackUp
             {
                 using (FileStream fileStreamIn = File.OpenRead(NextFile.FullName))// 打开源文件
                 {
-
                     // Each file is read into memory whole before it is written.
                     byte[] buffer = new byte[fileStreamIn.Length];
                     fileStreamIn.Read(buffer, 0, buffer.Length);
